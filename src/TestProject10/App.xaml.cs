@@ -1,0 +1,20 @@
+using System.Windows;
+using TestProject10.ViewModel;
+
+namespace TestProject10
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App : System.Windows.Application
+    {
+        private void App_Startup(object sender, StartupEventArgs e)
+        {
+            MainWindow window2 = new MainWindow();
+            MainViewModel mainViewModel = new MainViewModel();
+
+            window2.DataContext = mainViewModel;
+            window2.Show();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TestProject10.ViewModel
+{
+     class LogsViewModel: IViewModel
+    {
+         public LogsViewModel()
+         {
+         }
+    }
+}
