@@ -16,5 +16,15 @@ namespace TestProject10
             InitializeComponent();
             DataContext = new MainViewModel();
         }
+
+        private void XamOutlookBar_SelectedGroupChanged(object sender, System.EventArgs e)
+        {
+            ((MainViewModel)DataContext).OnBarGroupChangeCommand.Execute(xamOutlookBar.SelectedGroup.Key);
+        }
+
+        private void ReportsTreeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            ((MainViewModel)DataContext).OnReportSelectionCommand.Execute(((FrameworkElement)e.NewValue).Name);
+        }
     }
 }

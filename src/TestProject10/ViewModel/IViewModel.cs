@@ -1,0 +1,6 @@
+namespace TestProject10.ViewModel
+{
+    interface IViewModel
+    {
+    }
+}
