@@ -1,17 +1,7 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using ArtOfTest.WebAii.Core;
 using ArtOfTest.WebAii.Design;
-using ArtOfTest.WebAii.Design.Execution;
 using ArtOfTest.WebAii.Controls.HtmlControls;
-using ArtOfTest.WebAii.ObjectModel;
-using ArtOfTest.WebAii.TestTemplates;
-using ArtOfTest.WebAii.Win32;
-using ArtOfTest.WebAii.Win32.Dialogs;
-using ArtOfTest.Common;
-using ArtOfTest.WebAii.Controls.Xaml;
-using ArtOfTest.WebAii.Controls.Xaml.Media;
-using ArtOfTest.WebAii.Silverlight;
-using ArtOfTest.WebAii.Silverlight.UI;
 
 using Telerik.WebAii.Controls.Html;
 

@@ -2,16 +2,8 @@ using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using ArtOfTest.WebAii.Core;
 using ArtOfTest.WebAii.Design;
-using ArtOfTest.WebAii.Design.Execution;
-using ArtOfTest.WebAii.ObjectModel;
 using ArtOfTest.WebAii.Controls.HtmlControls;
-using ArtOfTest.WebAii.Controls.Xaml;
-using ArtOfTest.WebAii.Controls.Xaml.Media;
-using ArtOfTest.WebAii.Silverlight;
-using ArtOfTest.WebAii.Silverlight.UI;
-using ArtOfTest.Common;
 using Telerik.WebAii.Controls.Html;
-using Telerik.WebAii.Controls.Html.TreeViewItemFinders;
 using Keys = System.Windows.Forms.Keys;
 
 
