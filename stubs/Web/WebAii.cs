@@ -134,7 +134,7 @@ namespace ArtOfTest.WebAii.Core
 
         public void WaitForElement(FindParam findParam, int timeout)
         {
-            Wait.Until(() => _find.Element(findParam.Clauses) != null, timeout);
+            _find.ByAttributes<HtmlControl>(findParam.Clauses).Wait.ForExists(timeout);
         }
     }
 
@@ -157,7 +157,7 @@ namespace ArtOfTest.WebAii.Core
             Until(() => _control.Element?.Displayed == true, 10000);
         }
 
-        internal static void Until(Func<bool> condition, int timeout)
+        private static void Until(Func<bool> condition, int timeout)
         {
             for (var end = DateTime.Now.AddMilliseconds(timeout); !condition(); Thread.Sleep(100))
             {
