@@ -10,11 +10,11 @@ namespace TestProject10
     {
         private void App_Startup(object sender, StartupEventArgs e)
         {
-            MainWindow window2 = new MainWindow();
+            MainWindow window = new MainWindow();
             MainViewModel mainViewModel = new MainViewModel();
 
-            window2.DataContext = mainViewModel;
-            window2.Show();
+            window.DataContext = mainViewModel;
+            window.Show();
         }
     }
 }
