@@ -40,13 +40,13 @@ namespace TestProject10
 		[CodedStep(@"Desktop command: HoverOver on ArgentinaTableCell")]
 		public void WebAiiTest2_CodedStep2()
 		{
-			HtmlTableCell _tmp = Pages.ASPNETToolTipDemo.ArgentinaTableCell;
+			HtmlTableCell argentinaTableCell = Pages.ASPNETToolTipDemo.ArgentinaTableCell;
 			
-			_tmp.Wait.ForExists(5000);
+			argentinaTableCell.Wait.ForExists(5000);
 			
-			_tmp.ScrollToVisible(ScrollToVisibleType.ElementTopAtWindowTop);
+			argentinaTableCell.ScrollToVisible(ScrollToVisibleType.ElementTopAtWindowTop);
 			
-			_tmp.MouseHover(-46, 2, OffsetReference.BottomRight);
+			argentinaTableCell.MouseHover(-46, 2, OffsetReference.BottomRight);
 		}
 		
 		[CodedStep(@"Check toolTip's text")]
